@@ -1,0 +1,36 @@
+using System;
+using Plugin.DeviceOrientation.Abstractions;
+using DraraRel.Core;
+using DraraRel.Core.Resx;
+using Xamarin.Forms;
+
+namespace DraraRel.Features.Configuration
+{
+    public partial class FenbeRoPage : CorePage
+    {
+        /// <summary>
+        /// Portrait only, with no back navigation, menu or toolbar buttons.
+        /// </summary>
+        public FenbeRoPage(FenbeRoViewModel _model) : base(_model, AppResources.Configurations, allowBack: false, openMenu: false, canOpenMenu: false, callWebForResult: false, orientation: DeviceOrientations.Portrait, toolBarButtons: Array.Empty<ToolBarButtons>())
+        {
+            InitializeComponent();
+        }
+
+        private void GoToSearchListPopup(object sender, EventArgs e)
+        {
+            // The cast holds because only a TapGestureRecognizer calls this, and its
+            // CommandParameter ("Warehouse") names the list to open.
+            var param = ((TappedEventArgs)e).Parameter.ToString();
+            ((FenbeRoViewModel)Model).GoToSearchListPopup(param);
+        }
+
+        private void ResetDB(object sender, EventArgs e)
+        {
+            ((FenbeRoViewModel)Model).ResetDB();
+        }
+        private void GoToSelectDaysToSync(object sender, EventArgs e)
+        {
+            ((FenbeRoViewModel)Model).GoToSelectDaysToSync();
+        }
+    }
+}
