@@ -1,4 +1,3 @@
-using Matcha.Sync;
 using Matcha.Sync.Model;
 using System;
 using System.Collections.Generic;

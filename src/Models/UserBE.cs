@@ -1,9 +1,7 @@
-using Matcha.Sync.Model;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Collections.ObjectModel;
-using Matcha.Sync;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json.Serialization;

@@ -818,9 +818,10 @@ namespace DraraRel.Services
 
             if (!String.IsNullOrEmpty(_token))
             {
-                // The token is decoded only to read exp. No secret is supplied to this builder.
+                // The token is decoded only to read exp, so its signature is not checked.
                 var decodedToken = JwtBuilder.Create()
                                                 .WithAlgorithm(new HMACSHA256Algorithm())
+                                                .DoNotVerifySignature()
                                                 .Decode<JwtToken>(_token);
 
                 if (decodedToken != null)

@@ -7,8 +7,6 @@ using Xamarin.Forms.Xaml;
 using System.Runtime.CompilerServices;
 using Rg.Plugins.Popup.Pages;
 using DraraRel.Core.Style;
-using DraraRel.Core.Base;
-using FFImageLoading.Svg.Forms;
 
 namespace DraraRel.Core.Controls
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using FFImageLoading.Forms;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using Rg.Plugins.Popup.Pages;

@@ -1,10 +1,8 @@
 using System;
-using XamForms.Controls;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using DraraRel.Core;
 using DraraRel.Models;
-using DraraRel.Service;
 using DraraRel.Core.Style;
 using DraraRel.Core.Resx;
 using DraraRel.Features.Intervention;

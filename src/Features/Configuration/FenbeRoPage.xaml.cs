@@ -11,8 +11,9 @@ namespace DraraRel.Features.Configuration
         /// <summary>
         /// Portrait only, with no back navigation, menu or toolbar buttons.
         /// </summary>
-        public FenbeRoPage(FenbeRoViewModel _model) : base(_model, AppResources.Configurations, allowBack: false, openMenu: false, canOpenMenu: false, callWebForResult: false, orientation: DeviceOrientations.Portrait, toolBarButtons: Array.Empty<ToolBarButtons>())
+        public FenbeRoPage(FenbeRoViewModel _model) : base(_model, AppResources.Configurations, hideToolBarButton: true, lockOrientation: true, orientationToLock: DeviceOrientations.Portrait, toolbarButtons: Array.Empty<ToolBarButtons>())
         {
+            NavigationPage.SetHasBackButton(this, false);
             InitializeComponent();
         }
 

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using DraraRel.Found.System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using DraraRel.Core;
@@ -8,10 +7,7 @@ using DraraRel.Core.Resx;
 using DraraRel.Models;
 using DraraRel.Core.Style;
 using DraraRel.Features.Login;
-using DraraRel.Features.Main;
-using DraraRel.Features.Employee;
 using Plugin.DeviceOrientation.Abstractions;
-using DraraRel.Found;
 
 namespace DraraRel.Features.Costumer
 {
@@ -21,7 +17,7 @@ namespace DraraRel.Features.Costumer
         /// <summary>
         /// The page is locked to portrait.
         /// </summary>
-        public CostumerMainListPage(CostumerViewModel _model) : base(_model, AppResources.Costumers, orientation: DeviceOrientations.Portrait)
+        public CostumerMainListPage(CostumerViewModel _model) : base(_model, AppResources.Costumers, lockOrientation: true, orientationToLock: DeviceOrientations.Portrait)
         {
             InitializeComponent();
         }

@@ -1,5 +1,4 @@
 using System;
-using Plugin.DeviceOrientation.Abstractions;
 using Newtonsoft.Json;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -16,7 +15,7 @@ namespace DraraRel.Features.Intervention
         /// The Info toolbar button captures the view model passed in, so its action reaches that
         /// instance even before the base page has stored it.
         /// </summary>
-        public EditInterventionPage(InterventionViewModel _model, string pageTitle) : base(_model, pageTitle, toolBarButtons: new ToolBarButtons[] { new ToolBarButtons()
+        public EditInterventionPage(InterventionViewModel _model, string pageTitle) : base(_model, pageTitle, toolbarButtons: new ToolBarButtons[] { new ToolBarButtons()
         {
             ToolBarButtonName = "Info",
             ToolBarButtonIcon = StyleKit.Images.MoreinfowhiteToolbarShort,

@@ -1,4 +1,3 @@
-using Plugin.DeviceOrientation;
 using Plugin.DeviceOrientation.Abstractions;
 using System;
 using Xamarin.Essentials;

@@ -1,5 +1,4 @@
 using System;
-using DraraRel.Features.SmartConnect;
 using DraraRel.Core;
 using DraraRel.Core.Resx;
 using DraraRel.Core.Style;

@@ -1,5 +1,4 @@
 using Plugin.FilePicker;
-using Plugin.Media;
 using System;
 using System.IO;
 using System.Threading.Tasks;
@@ -22,8 +21,8 @@ namespace DraraRel.Features.InterventionDigitalArchive
     /// </summary>
     public class InterventionDigitalArchiveViewModel : CoreViewModel
     {
-        Intervention _CurrentSelectedIntervention = new Intervention();
-        public Intervention CurrentSelectedIntervention
+        Models.Intervention _CurrentSelectedIntervention = new Models.Intervention();
+        public Models.Intervention CurrentSelectedIntervention
         {
             get { return _CurrentSelectedIntervention; }
             set { _CurrentSelectedIntervention = value; NotifyPropertyChanged(nameof(CurrentSelectedIntervention)); }
@@ -40,7 +39,7 @@ namespace DraraRel.Features.InterventionDigitalArchive
         /// Pass false for _getInitialData to build the view model without showing the busy popup or
         /// fetching the file list.
         /// </summary>
-        public InterventionDigitalArchiveViewModel(Intervention _inter, bool _getInitialData = true)
+        public InterventionDigitalArchiveViewModel(Models.Intervention _inter, bool _getInitialData = true)
         {
             CurrentSelectedIntervention = _inter;
             if (_getInitialData)

@@ -3,7 +3,6 @@ using System.Linq;
 using Xamarin.Forms;
 using DraraRel.Core;
 using System.Timers;
-using Acr.UserDialogs;
 using DraraRel.Models;
 using DraraRel.Services;
 using System.Collections.ObjectModel;
@@ -58,7 +57,7 @@ namespace DraraRel.Features.InterventionTimer
         #endregion
 
         #region CONSTRUCTOR.
-        public InterventionTimerViewModel(Intervention interv)
+        public InterventionTimerViewModel(Models.Intervention interv)
         {
             this.CurrentSelectedIntervention = interv;
             var x = CalculateDateTimeToDisplayTotal();
@@ -169,7 +168,7 @@ namespace DraraRel.Features.InterventionTimer
                     // begins at the new entry's opening time.
                     CalculateDateTimeToDisplayTotal();
                     StartTimer();
-                    await ClientManager.Instance.CurrentAPI.PelnorelInterventionPostAsync(CurrentSelectedIntervention);
+                    await ClientManager.Instance.CurrentAPI.XdwebapiInterventionPostAsync(CurrentSelectedIntervention);
                 }
 
             }
@@ -192,7 +191,7 @@ namespace DraraRel.Features.InterventionTimer
                     if (!lastLog.ClosureTime.HasValue)
                     {
                         lastLog.ClosureTime = DateTime.Now;
-                        await ClientManager.Instance.CurrentAPI.PelnorelInterventionPostAsync(CurrentSelectedIntervention);
+                        await ClientManager.Instance.CurrentAPI.XdwebapiInterventionPostAsync(CurrentSelectedIntervention);
                     }
 
                 }

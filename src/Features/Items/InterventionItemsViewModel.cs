@@ -7,7 +7,6 @@ using DraraRel.Core;
 using DraraRel.Core.Controls;
 using DraraRel.Core.Helpers;
 using DraraRel.Models;
-using DraraRel.Pages;
 using DraraRel.Services;
 using Xamarin.Forms;
 
@@ -17,8 +16,8 @@ namespace DraraRel.Features.Items
     {
         #region DATA
         const int MaxItems = 9999;
-        Intervention _SelectedIntervention = new Intervention();
-        public Intervention SelectedIntervention
+        Models.Intervention _SelectedIntervention = new Models.Intervention();
+        public Models.Intervention SelectedIntervention
         {
             get
             {
@@ -94,7 +93,7 @@ namespace DraraRel.Features.Items
         #endregion
 
         #region INIT
-        public InterventionItemsViewModel(Intervention _selectedIntervention)
+        public InterventionItemsViewModel(Models.Intervention _selectedIntervention)
         {
             SelectedIntervention = _selectedIntervention;
             GetInitialData();
@@ -127,7 +126,7 @@ namespace DraraRel.Features.Items
                     await ShowToast("Não existe armazém definido!");
                     throw new Exception();
                 }
-                wharehouses = await ClientManager.Instance.CurrentAPI.PelnorelItemStockGetAsync(int.Parse(_defaultWarehouseId));
+                wharehouses = await ClientManager.Instance.CurrentAPI.XdwebapiItemStockGetAsync(int.Parse(_defaultWarehouseId));
                 // A null reply keeps the previous list and flag as they were.
                 if (wharehouses != null)
                 {
@@ -249,7 +248,7 @@ namespace DraraRel.Features.Items
                         Quantity = quantity,
                     };
 
-                    var interventionUpdate = await ClientManager.Instance.CurrentAPI.PelnorelInterventionItemAsync(SelectedIntervention.LocalId, _itemToAdd);
+                    var interventionUpdate = await ClientManager.Instance.CurrentAPI.XdwebapiInterventionItemAsync(SelectedIntervention.LocalId, _itemToAdd);
                     // The server reply replaces the whole detail list, so the two computed
                     // properties below must be re-notified for the list and total to refresh.
                     SelectedIntervention.Details = interventionUpdate;
@@ -267,7 +266,7 @@ namespace DraraRel.Features.Items
                             Quantity = quantity - alterExistingItemQ.Quantity,
                         };
 
-                        var interventionUpdate = await ClientManager.Instance.CurrentAPI.PelnorelInterventionItemAsync(SelectedIntervention.LocalId, interventionItemToChange);
+                        var interventionUpdate = await ClientManager.Instance.CurrentAPI.XdwebapiInterventionItemAsync(SelectedIntervention.LocalId, interventionItemToChange);
                         SelectedIntervention.Details = interventionUpdate;
                     }
                 }

@@ -11,7 +11,6 @@ using DraraRel.Core.Style;
 using DraraRel.Services;
 using DraraRel.Core;
 using DraraRel.Models;
-using Plugin.Permissions;
 using Plugin.Permissions.Abstractions;
 using DraraRel.Features.MainMenu;
 using DraraRel.Features.AuthPin;

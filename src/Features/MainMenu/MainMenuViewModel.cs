@@ -1,11 +1,8 @@
 using DraraRel.Core;
 using DraraRel.Features.Costumer;
-using DraraRel.Features.Costumer.Create;
 using DraraRel.Features.Intervention;
-using BelvaBex.Database;
 using Xamarin.Essentials;
 using DraraRel.Features.InterventionClientsMap;
-using DraraRel.Features.Settings;
 using DraraRel.Features.Calendar;
 
 namespace DraraRel.Features.MainMenu

@@ -1,5 +1,4 @@
 using System;
-using SignaturePad.Forms;
 using DraraRel.Core;
 using DraraRel.Core.Resx;
 using Xamarin.Forms;
@@ -17,8 +16,9 @@ namespace DraraRel.Features.Signature
         /// Opens locked to portrait with no back arrow, so the page closes only through the finish
         /// flow.
         /// </summary>
-        public SignatureModulePage(SignatureViewModel _model) : base(_model: _model, titleHeader: AppResources.Signature, backArrow: false, showToolBar: true, stack: false, showAccept: true, deviceOrientation: DeviceOrientations.Portrait)
+        public SignatureModulePage(SignatureViewModel _model) : base(_model: _model, title: AppResources.Signature, hideToolBarButton: true, lockOrientation: true, orientationToLock: DeviceOrientations.Portrait)
         {
+            NavigationPage.SetHasBackButton(this, false);
             InitializeComponent();
         }
 
