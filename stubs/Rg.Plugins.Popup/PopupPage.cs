@@ -22,5 +22,8 @@ namespace Rg.Plugins.Popup.Pages
             if (CloseWhenBackgroundIsClicked)
                 PopupNavigation.Instance.RemovePage(this);
         }
+
+        /// <summary>A popup does not stop the back button by default: the host then closes it.</summary>
+        protected override bool OnBackButtonPressed() => false;
     }
 }
