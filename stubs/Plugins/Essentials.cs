@@ -1,4 +1,4 @@
-// Replacement for Xamarin.Essentials (its netstandard build throws): Preferences, SecureStorage and VersionTracking keep files in the data folder; Geolocation and Map are device stand-ins.
+// Replacement for Xamarin.Essentials (its netstandard build throws): Preferences, SecureStorage and VersionTracking keep files in the data folder; Geolocation, Map, PhoneDialer and Email are device stand-ins.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -109,6 +109,25 @@ namespace Xamarin.Essentials
         public static Task OpenAsync(Location location, MapLaunchOptions options)
         {
             Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "[maps] {0} {1},{2}", options?.Name, location.Latitude, location.Longitude));
+            return Task.FromResult(0);
+        }
+    }
+
+    // Stand-in for the phone dialer: prints the number it would call.
+    public static class PhoneDialer
+    {
+        public static void Open(string number)
+        {
+            Console.WriteLine("[dialer] tel:" + number);
+        }
+    }
+
+    // Stand-in for the mail app: prints the address it would write to.
+    public static class Email
+    {
+        public static Task ComposeAsync(string subject, string body, params string[] to)
+        {
+            Console.WriteLine("[mail] mailto:" + string.Join(",", to));
             return Task.FromResult(0);
         }
     }
