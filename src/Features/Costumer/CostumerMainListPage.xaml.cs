@@ -6,7 +6,6 @@ using DraraRel.Core;
 using DraraRel.Core.Resx;
 using DraraRel.Models;
 using DraraRel.Core.Style;
-using DraraRel.Features.Login;
 using Plugin.DeviceOrientation.Abstractions;
 
 namespace DraraRel.Features.Costumer
