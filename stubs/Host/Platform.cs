@@ -136,6 +136,7 @@ namespace DraraRel.Host
                 Device.Info = new HostDeviceInfo();
                 DependencyService.Register<ISystemResourcesProvider, HostSystemResources>();
                 DependencyService.Register<Interfaces.IMatchaSync, HostMatchaSync>();
+                DependencyService.Register<Interfaces.ISaveOpenFiles, HostSaveOpenFiles>();
             }
             return loop;
         }
