@@ -137,6 +137,7 @@ namespace DraraRel.Host
                 DependencyService.Register<ISystemResourcesProvider, HostSystemResources>();
                 DependencyService.Register<Interfaces.IMatchaSync, HostMatchaSync>();
                 DependencyService.Register<Interfaces.ISaveOpenFiles, HostSaveOpenFiles>();
+                DependencyService.Register<Interfaces.IBluetoothDeviceManager, HostBluetoothPrinters>();
             }
             return loop;
         }
