@@ -136,6 +136,8 @@ namespace DraraRel.Host
                 Device.Info = new HostDeviceInfo();
                 DependencyService.Register<ISystemResourcesProvider, HostSystemResources>();
                 DependencyService.Register<Interfaces.IMatchaSync, HostMatchaSync>();
+                DependencyService.Register<Interfaces.ISaveOpenFiles, HostSaveOpenFiles>();
+                DependencyService.Register<Interfaces.IBluetoothDeviceManager, HostBluetoothPrinters>();
             }
             return loop;
         }
