@@ -139,6 +139,21 @@ namespace DraraRel.Host
             }
             return loop;
         }
+
+        /// <summary>
+        /// The phone shows the app's main page: it counts as rendered (IsPlatformEnabled), so the
+        /// alerts, prompts and action sheets it asks for are sent through MessagingCenter at once
+        /// instead of waiting for a renderer.
+        /// </summary>
+        public static void Show(Application app)
+        {
+            if (app.MainPage != null) app.MainPage.IsPlatformEnabled = true;
+            app.PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName == nameof(Application.MainPage) && app.MainPage != null)
+                    app.MainPage.IsPlatformEnabled = true;
+            };
+        }
     }
 
     /// <summary>
