@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Process = System.Diagnostics.Process;
-using ProcessStartInfo = System.Diagnostics.ProcessStartInfo;
 using Stopwatch = System.Diagnostics.Stopwatch;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Threading.Tasks;
 using DraraRel.Core;
 using DraraRel.Core.Controls;
@@ -166,11 +163,11 @@ namespace DraraRel.Tests
         [Fact]
         public void ChoosingAnotherWarehouseSyncsItsStockForTheComponents()
         {
-            using (var server = new CompanyServer(DataFolder))
+            using (var server = new WebApiServer(DataFolder, 3600))
             {
                 Variables.Instance.SetSecureStorageValue(Variables.SecureStorageEnum.smartConnectUsername, "xdtecnico");
                 Variables.Instance.SetSecureStorageValue(Variables.SecureStorageEnum.smartConnectPassword, "xd2024");
-                var login = ClientManager.Instance.TryLoginToClientAPI(server.Url);
+                var login = ClientManager.Instance.TryLoginToClientAPI(server.Address);
                 RunUntil(() => login.IsCompleted);
                 Variables.Instance.SetPreference(Variables.PreferenceEnum.CurrentSelectedWarehouseId, "1");
                 MobileServiceClient.Instance.GetSyncTable<WarehouseBE>().InitialInsert(new[] { new WarehouseBE { Id = 1, Description = "Armazém Central" }, new WarehouseBE { Id = 2, Description = "Carrinha 1" } });
@@ -254,39 +251,5 @@ namespace DraraRel.Tests
             Assert.True(done());
         }
 
-        /// <summary>
-        /// The company server stand-in (stubs/WebApi) on a free loopback port, over a copy of its data.
-        /// </summary>
-        class CompanyServer : IDisposable
-        {
-            readonly Process process;
-            public readonly string Url;
-
-            public CompanyServer(string folder)
-            {
-                var listener = new TcpListener(System.Net.IPAddress.Loopback, 0);
-                listener.Start();
-                Url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
-                listener.Stop();
-                var bin = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
-                var root = bin.Parent.Parent.Parent.Parent.Parent.FullName;
-                var data = Path.Combine(folder, "server.json");
-                File.Copy(Path.Combine(root, "stubs", "WebApi", "data.json"), data);
-                var dll = Path.Combine(root, "stubs", "WebApi", "bin", bin.Parent.Name, bin.Name, "WebApi.dll");
-                process = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --urls {Url} --data \"{data}\"") { RedirectStandardOutput = true });
-                using (var client = new System.Net.Http.HttpClient())
-                    for (var i = 0; i < 100; i++)
-                    {
-                        try { client.GetAsync(Url).Wait(); return; }
-                        catch (AggregateException) { System.Threading.Thread.Sleep(100); }
-                    }
-            }
-
-            public void Dispose()
-            {
-                process.Kill();
-                process.WaitForExit();
-            }
-        }
     }
 }
