@@ -136,8 +136,25 @@ namespace DraraRel.Host
                 Device.Info = new HostDeviceInfo();
                 DependencyService.Register<ISystemResourcesProvider, HostSystemResources>();
                 DependencyService.Register<Interfaces.IMatchaSync, HostMatchaSync>();
+                DependencyService.Register<Interfaces.ISaveOpenFiles, HostSaveOpenFiles>();
+                DependencyService.Register<Interfaces.IBluetoothDeviceManager, HostBluetoothPrinters>();
             }
             return loop;
+        }
+
+        /// <summary>
+        /// The phone shows the app's main page: it counts as rendered (IsPlatformEnabled), so the
+        /// alerts, prompts and action sheets it asks for are sent through MessagingCenter at once
+        /// instead of waiting for a renderer.
+        /// </summary>
+        public static void Show(Application app)
+        {
+            if (app.MainPage != null) app.MainPage.IsPlatformEnabled = true;
+            app.PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName == nameof(Application.MainPage) && app.MainPage != null)
+                    app.MainPage.IsPlatformEnabled = true;
+            };
         }
     }
 
