@@ -21,6 +21,8 @@ namespace DraraRel.Tests
             Directory.CreateDirectory(DataFolder);
             Environment.SetEnvironmentVariable("DRARAREL_DATA", DataFolder);
             Loop = Phone.Init();
+            // The popup stack is one for the process: a test starts with none left by another.
+            Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopAllAsync();
         }
 
         public virtual void Dispose()
