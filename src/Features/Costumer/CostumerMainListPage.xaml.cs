@@ -6,6 +6,7 @@ using DraraRel.Core;
 using DraraRel.Core.Resx;
 using DraraRel.Models;
 using DraraRel.Core.Style;
+using DraraRel.Features.Login;
 using Plugin.DeviceOrientation.Abstractions;
 
 namespace DraraRel.Features.Costumer
