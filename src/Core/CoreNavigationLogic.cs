@@ -9,8 +9,8 @@ using Xamarin.Forms;
 namespace DraraRel.Core
 {
     /// <summary>
-    /// Navigation and messages shared by every view model: popups go to the popup stack, modal
-    /// pages over the application, and other pages to the current navigation page.
+    /// Navigation and messages shared by every view model: popups go to the popup stack, the menu
+    /// becomes the app's root, modal pages go over it, and other pages to the current navigation page.
     /// </summary>
     public class CoreNavigationLogic
     {
@@ -39,6 +39,9 @@ namespace DraraRel.Core
             {
                 if (page is PopupPage popup)
                     await PopupNavigation.Instance.PushAsync(popup);
+                // The menu and its detail pages become the app's root, which the menu reads back.
+                else if (page is MasterDetailPage)
+                    Application.Current.MainPage = page;
                 else if (forceModalOpen)
                     await Application.Current.MainPage.Navigation.PushModalAsync(page);
                 else if (insertInNavigationStackOnly)
