@@ -4,7 +4,6 @@ using System;
 using System.Collections.Concurrent;
 using System.Threading;
 using DraraRel.Stubs;
-using Xamarin.Forms;
 
 namespace DraraRel.Host
 {
@@ -14,7 +13,7 @@ namespace DraraRel.Host
         {
             var loop = Phone.Init();
             Console.WriteLine("App data folder: " + AppDataFolder.Path);
-            var screen = new TextScreen(loop, StartApp(), Console.Out);
+            var screen = new TextScreen(loop, new App(), Console.Out);
 
             var input = new BlockingCollection<string>();
             new Thread(() =>
@@ -40,8 +39,5 @@ namespace DraraRel.Host
                 screen.Render();
             }
         }
-
-        // The login screen (App) joins the build once every screen it leads to compiles.
-        static Application StartApp() => new Application { MainPage = new NavigationPage(new ContentPage { Title = "DraraRel" }) };
     }
 }

@@ -38,10 +38,11 @@ namespace DraraRel.Host
             this.loop = loop;
             this.app = app;
             this.output = output;
-            MessagingCenter.Subscribe<CoreNavigationLogic, string>(this, "Toast", (s, text) => output.WriteLine("[toast] " + text));
+            MessagingCenter.Subscribe<CoreNavigationLogic, string>(this, "Toast", (s, text) => this.output.WriteLine("[toast] " + text));
             MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (p, a) => dialog = a);
             MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (p, a) => dialog = a);
             MessagingCenter.Subscribe<Page, PromptArguments>(this, Page.PromptSignalName, (p, a) => { dialog = a; promptText = a.InitialValue; });
+            Phone.Show(app);
             // A phone shows a new main page on its own, without the modal pages of the old one.
             app.PropertyChanged += (s, e) =>
             {
@@ -51,8 +52,15 @@ namespace DraraRel.Host
             };
         }
 
-        /// <summary>The lines of the screen as last built, without their numbers.</summary>
-        public IReadOnlyList<string> Lines => lines.Select(l => l.Text).ToList();
+        /// <summary>The lines of the screen, without their numbers.</summary>
+        public IReadOnlyList<string> Lines
+        {
+            get
+            {
+                Build();
+                return lines.Select(l => l.Text).ToList();
+            }
+        }
 
         /// <summary>
         /// Runs one command line; false for quit.
