@@ -93,7 +93,7 @@ namespace DraraRel.Features.MainMenu
                     if (item == null) { return; }
 
                     ((ListView)sender).SelectedItem = null;
-                    MasterDetailPage masterPage = mainMenuMasterPage.Parent as MasterDetailPage;
+                    MasterDetailPage masterPage = Application.Current.MainPage as MasterDetailPage;
                     // Items that keep HideMenuOnClick false leave the drawer open while the branch
                     // below runs.
                     if (item.HideMenuOnClick)
