@@ -28,14 +28,6 @@ namespace DraraRel.Tests
         public CalendarMapSettingsTests()
         {
             Session.Instance.SelectedUserToFilter = new UserBE { Id = 1, Name = "Técnico Um" };
-            // Opens the local store under the app's name before anything is seeded into it.
-            Assert.NotNull(ClientManager.Instance.CurrentAPI);
-        }
-
-        public override void Dispose()
-        {
-            PopupNavigation.Instance.PopAllAsync();
-            base.Dispose();
         }
 
         static void Seed(params Intervention[] interventions) => MobileServiceClient.Instance.GetSyncTable<Intervention>().InitialInsert(interventions);

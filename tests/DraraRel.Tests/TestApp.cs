@@ -21,6 +21,8 @@ namespace DraraRel.Tests
             Directory.CreateDirectory(DataFolder);
             Environment.SetEnvironmentVariable("DRARAREL_DATA", DataFolder);
             Loop = Phone.Init();
+            // Opens the local store under the app's name, as the app's first use of it does.
+            _ = Services.ClientManager.Instance.CurrentAPI;
             // The popup stack is one for the process: a test starts with none left by another.
             Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopAllAsync();
         }
