@@ -206,6 +206,7 @@ namespace DraraRel.Tests
         {
             var page = Items("1", new ServiceOrderDetail { ItemKeyId = "A1", Description = "Cabo", Quantity = 3 });
             TapRow(page.FindByName<ListView>("MyListView"), 0);
+            Assert.Equal("3", Find<Entry>(Popups.Last()).Text);
             Enter((PopUpQuantitySelector)Popups.Last(), "1");
 
             Assert.Equal(1, Reread(ItemsModel(page).SelectedIntervention).Details.Single().Quantity);

@@ -179,9 +179,10 @@ namespace DraraRel.Core.Controls
             this.BlockInputToMaxValue = _BlockInputToMaxValue;
             this.HeaderTxt = _txtToShow;
             // The backing fields are written directly, so the starting quantity is not checked
-            // against min or max.
+            // against min or max; the entry is then told to show it.
             this._CurrentQuantity = _currentQ;
             this._CurrentQuantityStringRep = _currentQ.ToString();
+            this.NotifyPropertyChanged(nameof(CurrentQuantityStringRep));
             // 9999 matches the default maximum and is shown as "---". With max 50 and min 1 the
             // text is "( Max: 50 Min: 1 )".
             this.SubHeaderTxt = "( " + _maxTxt + ": " + ((MaxQuantity != 9999) ? MaxQuantity.ToString() + " " : "--- ") + _minTxt + ": " + MinQuantity.ToString() + " )";
