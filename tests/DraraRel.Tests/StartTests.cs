@@ -218,6 +218,13 @@ namespace DraraRel.Tests
         {
             SignedIn();
             Variables.Instance.SetPreference(Pref.LastSyncTime, DateTime.Now.AddDays(-4).ToString("O"));
+            // Within the reminder's days nothing is offered; past them, the sync is.
+            Variables.Instance.SetPreference(Pref.NumberDaysTillSync, "5");
+            Tap("≡");
+            Line("- Sair");
+            Assert.False(Shows("Efetuar sincronização agora?"));
+            screen.Run("back");
+            Variables.Instance.SetPreference(Pref.NumberDaysTillSync, "4");
             Tap("≡");
             Line("Efetuar sincronização agora?");
             Tap("Sincronizar");
