@@ -36,7 +36,6 @@ namespace DraraRel.Tests
 
         public InterventionTests()
         {
-            PopupNavigation.Instance.PopAllAsync();
             Session.Instance.SelectedUserToFilter = new UserBE { Id = 1, Name = "Técnico Um" };
             Variables.Instance.SetPreference(Variables.PreferenceEnum.InterventionTypes, "Avaria;Manutenção");
             Variables.Instance.SetPreference(Variables.PreferenceEnum.InterventionStatus, "Aberta;Em curso");
