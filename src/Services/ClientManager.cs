@@ -244,9 +244,8 @@ namespace DraraRel.Services
                     await CoreNavigationLogic.Instance.ShowToast("Sincronizado!");
                     Variables.Instance.SetPreference(Variables.PreferenceEnum.LastSyncTime, DateTime.Now.ToString("O"));
                 }
-                // This returns true even when a step failed and cancelled. Callers cannot detect a
-                // partial sync from the result.
-                return true;
+                // A step that failed or was cancelled makes the result false, so callers can tell.
+                return !_cancelTasks.IsCancellationRequested;
 
             }
             catch (Exception ex)

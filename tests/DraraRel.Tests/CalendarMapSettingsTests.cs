@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using DraraRel.Core;
 using DraraRel.Core.Controls;
 using DraraRel.Core.Helpers;
+using DraraRel.Features.AuthPin;
 using DraraRel.Features.Calendar;
 using DraraRel.Features.Configuration;
 using DraraRel.Features.InterventionClientsMap;
@@ -195,9 +196,26 @@ namespace DraraRel.Tests
         [Fact]
         public void PinSwitchTurnsPinLoginOffAndOn()
         {
-            Variables.Instance.SetPreference(Variables.PreferenceEnum.LogginWithPinFeatureActive, "Y");
-            var pinSwitch = Find<Switch>(Show(new FenbeRoPage(new FenbeRoViewModel())));
+            var page = Show(new FenbeRoPage(new FenbeRoViewModel()));
+            var pinSwitch = Find<Switch>(page);
+            Assert.False(pinSwitch.IsToggled);
+
+            // With no PIN stored, turning it on defines one first; an empty PIN is refused.
+            pinSwitch.IsToggled = true;
+            Loop.RunUntilIdle();
+            var pinPage = Assert.IsType<AuthPinPage>(page.Navigation.NavigationStack.Last());
+            Assert.False(pinSwitch.IsToggled);
+            ((IButtonController)Find<Button>(pinPage)).SendClicked();
+            Loop.RunUntilIdle();
+            Assert.Equal("PIN incorreto", ((PopUpQuestionPage)PopupNavigation.Instance.PopupStack.Last()).Message);
+            Click("Ok");
+            Find<Entry>(pinPage).Text = "2468";
+            ((IButtonController)Find<Button>(pinPage)).SendClicked();
+            Loop.RunUntilIdle();
+            Assert.Same(page, page.Navigation.NavigationStack.Last());
             Assert.True(pinSwitch.IsToggled);
+            Assert.Equal("Y", Variables.Instance.GetPreference(Variables.PreferenceEnum.LogginWithPinFeatureActive));
+            Assert.Equal("2468", Variables.Instance.GetSecureStorageValue(Variables.SecureStorageEnum.PinFeatureUserPin));
 
             pinSwitch.IsToggled = false;
             Assert.Equal("N", Variables.Instance.GetPreference(Variables.PreferenceEnum.LogginWithPinFeatureActive));
@@ -219,6 +237,7 @@ namespace DraraRel.Tests
         public void ClearDataEmptiesTheLocalStoreAfterAsking()
         {
             Seed(Job("avaria", Month));
+            Variables.Instance.SetPreference(Variables.PreferenceEnum.LastSessionSelectedUserId, "1");
             var page = Show(new FenbeRoPage(new FenbeRoViewModel()));
             var clear = Find<Button>(page);
 
@@ -232,6 +251,8 @@ namespace DraraRel.Tests
             Click("Sim");
             Assert.Empty(MobileServiceClient.Instance.GetSyncTable<Intervention>().ToList());
             Assert.Null(Session.Instance.SelectedUserToFilter);
+            // The next sign-in is a new user's, which syncs the user's interventions.
+            Assert.Equal("", Variables.Instance.GetPreference(Variables.PreferenceEnum.LastSessionSelectedUserId));
             Assert.NotSame(page, ((NavigationPage)Application.Current.MainPage).RootPage);
         }
 

@@ -144,7 +144,7 @@ namespace DraraRel.Tests
             var page = Timer(Line(start, start.AddHours(1)), Line(start.AddHours(2), start.AddHours(2).AddSeconds(100)));
             Click(page, "Passar tempo para a intervenção");
 
-            Assert.Equal(1.03, TimerModel(page).CurrentSelectedIntervention.SpentHours);
+            Assert.Equal(1.03, Reread(TimerModel(page).CurrentSelectedIntervention).SpentHours);
             Assert.NotSame(page, Nav.CurrentPage);
             Assert.Contains("Sucesso!", Toasts);
         }

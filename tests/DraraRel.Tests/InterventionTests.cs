@@ -215,6 +215,7 @@ namespace DraraRel.Tests
             Click(TopPopup, "Sim");
             Click(Nav.CurrentPage, "Terminar");
 
+            Assert.Equal("Sem assinatura do cliente a intervenção não foi fechada", ((PopUpQuestionPage)TopPopup).Message);
             Assert.IsType<EditInterventionPage>(Nav.CurrentPage);
             Assert.False(Model.CurrentSelectedIntervention.Concluded);
             Assert.Empty(Files(Model.CurrentSelectedIntervention.LocalId));

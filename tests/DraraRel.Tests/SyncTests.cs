@@ -181,7 +181,7 @@ namespace DraraRel.Tests
             Assert.Equal("", Login(password: "errada"));
             Assert.Equal("", Token);
 
-            Assert.True(Sync(Kind.UserIndependent));
+            Assert.False(Sync(Kind.UserIndependent));
 
             Assert.Equal(new[] { server.Address + " (Sem ligação)", "Erro a sincronizar Informação do cliente" }, toasts);
             Assert.Empty(Table<UserBE>());
@@ -195,7 +195,7 @@ namespace DraraRel.Tests
             Login();
             server.Dispose();
 
-            Assert.True(Sync(Kind.All));
+            Assert.False(Sync(Kind.All));
 
             Assert.Equal("Erro a sincronizar Informação do cliente", toasts.Single());
             Assert.Empty(Table<UserBE>());
@@ -240,7 +240,7 @@ namespace DraraRel.Tests
 
             ((IButtonController)((StackLayout)popup.Content).Children.OfType<Button>().Single()).SendClicked();
 
-            Assert.True(Loop.Wait(sync));
+            Assert.False(Loop.Wait(sync));
             Assert.Empty(toasts);
             Assert.Empty(Table<UserBE>());
             Assert.Empty(PopupNavigation.Instance.PopupStack);

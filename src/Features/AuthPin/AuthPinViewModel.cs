@@ -6,7 +6,7 @@ namespace DraraRel.Features.AuthPin
 {
     /// <summary>
     /// PIN entry: when defining a new PIN, the entered PIN goes to the callback; when logging in,
-    /// only an entry equal to the stored PIN calls it.
+    /// only an entry equal to the stored PIN calls it. An empty entry is refused in both.
     /// </summary>
     public class AuthPinViewModel : CoreViewModel
     {
@@ -43,7 +43,7 @@ namespace DraraRel.Features.AuthPin
         {
             try
             {
-                if (DefineNewPin || Pin == Variables.Instance.GetSecureStorageValue(Variables.SecureStorageEnum.PinFeatureUserPin))
+                if (!string.IsNullOrEmpty(Pin) && (DefineNewPin || Pin == Variables.Instance.GetSecureStorageValue(Variables.SecureStorageEnum.PinFeatureUserPin)))
                 {
                     _OnPin?.Invoke(Pin);
                     return;

@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using DraraRel.Core;
 using DraraRel.Core.Controls;
 using DraraRel.Core.Helpers;
+using DraraRel.Features.AuthPin;
 using DraraRel.Models;
 using DraraRel.Services;
 using Xamarin.Forms;
@@ -64,7 +65,16 @@ namespace DraraRel.Features.Configuration
             get => Variables.Instance.GetPreference(Variables.PreferenceEnum.LogginWithPinFeatureActive) == "Y";
             set
             {
-                Variables.Instance.SetPreference(Variables.PreferenceEnum.LogginWithPinFeatureActive, value ? "Y" : "N");
+                // With no PIN stored, turning it on first defines one, as the login's PIN question does.
+                if (value && string.IsNullOrEmpty(Variables.Instance.GetSecureStorageValue(Variables.SecureStorageEnum.PinFeatureUserPin)))
+                    NavigateToNewPage(new AuthPinPage(new AuthPinViewModel("Insira Pin!", new Action<string>((newPin) =>
+                    {
+                        Variables.Instance.SetSecureStorageValue(Variables.SecureStorageEnum.PinFeatureUserPin, newPin);
+                        PinFeatureEnabled = true;
+                        PopCurrentPage();
+                    }), true, false)));
+                else
+                    Variables.Instance.SetPreference(Variables.PreferenceEnum.LogginWithPinFeatureActive, value ? "Y" : "N");
                 NotifyPropertyChanged(nameof(PinFeatureEnabled));
             }
         }
@@ -154,6 +164,8 @@ namespace DraraRel.Features.Configuration
                 ButtonAction = async () =>
                 {
                     await ClientManager.Instance.EmptyDb();
+                    // The next sign-in is then a new user's, which syncs the user's data again.
+                    Variables.Instance.SetPreference(Variables.PreferenceEnum.LastSessionSelectedUserId, "");
                     Session.Instance.LogOut();
                 }
             };

@@ -236,17 +236,18 @@ namespace DraraRel.Features.Intervention
         }
 
         /// <summary>
-        /// A blank pad gives no image, and the intervention stays open.
+        /// A blank pad gives no image, and the intervention stays open with a message that stays
+        /// until its Ok.
         /// </summary>
         async void FinishIntervention_Step3(Stream imageStream)
         {
+            if (imageStream == null)
+            {
+                await ShowMessage("Sem assinatura do cliente a intervenção não foi fechada", "Ok");
+                return;
+            }
             try
             {
-                if (imageStream == null)
-                {
-                    await ShowMessage("Sem assinatura do cliente a intervenção não foi fechada", "Ok");
-                    return;
-                }
                 var signatureName = "sign_client_" + DateTime.Now.Ticks.ToString() + ".png";
                 await ShowBusyMessage("");
                 if (await new InterventionDigitalArchiveViewModel(CurrentSelectedIntervention, false).UploadNewInterventionFile(imageStream, signatureName, CurrentSelectedIntervention.LocalId))

@@ -68,7 +68,7 @@ namespace DraraRel.Features.InterventionTimer
         }
         #endregion
         /// <summary>
-        /// Sums every closed session into SpentHours, then leaves the page. Nothing is changed when
+        /// Sums every closed session into SpentHours, stores the intervention, then leaves the page. Nothing is changed when
         /// the log is empty or a session is still open.
         /// </summary>
         internal async void PassTimeToIntervention()
@@ -95,6 +95,7 @@ namespace DraraRel.Features.InterventionTimer
             // Spent hours are rounded to two decimals, with midpoints going away from zero. For
             // example, 5400 s gives 1.5 and 3700 s gives 1.03.
             CurrentSelectedIntervention.SpentHours = Math.Round(t.TotalHours, 2, MidpointRounding.AwayFromZero);
+            await ClientManager.Instance.CurrentAPI.XdwebapiInterventionPostAsync(CurrentSelectedIntervention);
             await PopCurrentPage();
             ShowToast("Sucesso!");
         }
