@@ -68,8 +68,8 @@ namespace DraraRel.Features.InterventionTimer
         }
         #endregion
         /// <summary>
-        /// Sums every closed session into SpentHours, stores the intervention, then leaves the page. Nothing is changed when
-        /// the log is empty or a session is still open.
+        /// Sums every closed session into SpentHours, stores the intervention, then leaves the page.
+        /// Nothing is changed when the log is empty or a session is still open.
         /// </summary>
         internal async void PassTimeToIntervention()
         {
