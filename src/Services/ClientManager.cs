@@ -654,9 +654,9 @@ namespace DraraRel.Services
                     popupSyncProgress.Message = AppResources.Step + " - " + counterCurrentSyncIteration.ToString() + "/" + counterTotalItemsSync.ToString() + " (" + AppResources.Files + " " + AppResources.Interventions + ")";
 
 
-                    // All local files are wiped before any download. If a request fails midway,
-                    // the table holds only the files fetched so far.
-                    MobileServiceClient.Instance.EmptyDB("DigitalArchive");
+                    // Local files are replaced only once every download has succeeded. If a
+                    // request fails midway, the table keeps the files it had.
+                    var allServerFiles = new List<DigitalArchive>();
                     // This reads local interventions, so it must run after SyncInterventions to
                     // see the server's refreshed list.
                     var allInterventions = (await LocalAPI.XdwebapiInterventionGetAsync()).Where(x => x.IsDeleted == false);
@@ -683,10 +683,12 @@ namespace DraraRel.Services
                                     item.ContentStringRepresentation = contentString;
                                 }
 
-                                MobileServiceClient.Instance.GetSyncTable<DigitalArchive>().InitialInsert(finalList);
+                                allServerFiles.AddRange(finalList);
                             }
                         }
                     }
+                    MobileServiceClient.Instance.EmptyDB("DigitalArchive");
+                    MobileServiceClient.Instance.GetSyncTable<DigitalArchive>().InitialInsert(allServerFiles);
                 }
                 return true;
             }
@@ -792,9 +794,10 @@ namespace DraraRel.Services
             }
             catch (Exception ex)
             {
-                // Failures here are only logged and do not cancel the sync. The parent
-                // intervention is still counted as handled.
+                // A failure here is logged and passed on, so the interventions step fails and
+                // cancels the sync before the local table holding the unsent data is replaced.
                 Console.WriteLine("#ERROR ON# - " + this.GetType().Name + "." + MethodBase.GetCurrentMethod()?.ToString() + " - " + ex?.ToString());
+                throw;
             }
         }
         #endregion

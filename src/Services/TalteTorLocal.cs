@@ -203,14 +203,15 @@ namespace DraraRel.Services
             try
             {
                 var mobileServ = client.GetSyncTable<Intervention>();
-                // When no job has this LocalId, u is null and is still passed to Delete; any
-                // exception raised there is logged and not passed to the caller.
+                // When no job has this LocalId, u is null and Delete throws; any exception raised
+                // there is logged and passed to the caller, which then does not report a deletion.
                 var u = mobileServ.ToList().Where(x => x.LocalId == guid).FirstOrDefault();
                 mobileServ.Delete(u);
             }
             catch (Exception e)
             {
                 Console.WriteLine("#ERROR ON# - " + GetType().Name + "." + System.Reflection.MethodBase.GetCurrentMethod() + " - " + e);
+                throw;
             }
         }
 
@@ -224,10 +225,9 @@ namespace DraraRel.Services
             {
                 var mobileServ = client.GetSyncTable<DigitalArchive>();
 
-                // When the upload carries a content type, that type is stored as the Extension and
-                // also appended to Description; only without one is the extension taken from the
-                // file name.
-                string ext = !String.IsNullOrEmpty(file.ContentType) ? file.ContentType : System.IO.Path.GetExtension(file.FileName);
+                // The extension is taken from the file name; a content type the upload carries is
+                // not a file extension.
+                string ext = System.IO.Path.GetExtension(file.FileName);
                 string name = System.IO.Path.GetFileNameWithoutExtension(file.FileName);
                 DigitalArchive da = new DigitalArchive()
                 {

@@ -110,6 +110,8 @@ namespace DraraRel.Tests
             Assert.Equal("C002", list.ItemsSource.Cast<Entity>().Single().KeyId);
             search.Text = "Coimbra";
             Assert.Empty(list.ItemsSource.Cast<Entity>());
+            search.Text = null; // the bar's cancel button
+            Assert.Equal(new[] { "C001", "C002" }, list.ItemsSource.Cast<Entity>().Select(e => e.KeyId));
         }
 
         [Fact]

@@ -77,11 +77,12 @@ namespace DraraRel.Tests
         public async Task PostedFileIsReadBackByItsGuid()
         {
             var interventionId = Guid.NewGuid();
-            await Api.XdwebapiInterventionFilePostAsync(interventionId.ToString(), new FileParameter(new MemoryStream(Encoding.UTF8.GetBytes("olá")), "nota.txt"));
+            await Api.XdwebapiInterventionFilePostAsync(interventionId.ToString(), new FileParameter(new MemoryStream(Encoding.UTF8.GetBytes("olá")), "nota.txt", "text/plain"));
 
             var file = (await Api.XdwebapiInterventionFileGetAsync(interventionId)).Single();
             Assert.Equal("nota", file.Name);
             Assert.Equal(".txt", file.Extension);
+            Assert.Equal("nota.txt", file.Description);
             var content = await Api.XdwebapiInterventionFileGetAsync(interventionId, file.Guid.Value);
             Assert.Equal("olá", Encoding.UTF8.GetString(Convert.FromBase64String(content)));
         }

@@ -104,8 +104,8 @@ namespace DraraRel.Core.Helpers
         }
 
         /// <summary>
-        /// Callers cannot await completion. If secure storage fails, the value goes to preferences
-        /// under the same key, where the getter looks next.
+        /// Callers cannot await completion. If secure storage fails, the secret is not kept: the
+        /// preferences copy under the same key, where the getter looks next, is cleared instead.
         /// </summary>
         public async void SetSecureStorageValue(SecureStorageEnum pref, String value)
         {
@@ -117,7 +117,7 @@ namespace DraraRel.Core.Helpers
             {
                 try
                 {
-                    Preferences.Set(pref.ToString(), value);
+                    Preferences.Set(pref.ToString(), String.Empty);
                 }
                 catch (Exception)
                 {

@@ -34,7 +34,7 @@ namespace DraraRel.Features.Costumer
             // filtering is skipped.
             if (MyListView != null && ((CostumerViewModel)Model).AllCostumers != null && ((CostumerViewModel)Model).AllCostumers.Count > 0)
             {
-                var keyword = ((SearchBar)sender).Text.ToLower();
+                var keyword = (((SearchBar)sender).Text ?? "").ToLower();
                 // Both sides are lowered, so the match ignores case. Setting ItemsSource here
                 // replaces the XAML binding to AllCostumers, so from the first keystroke on, the
                 // list shows this filtered query.

@@ -87,7 +87,10 @@ namespace DraraRel.Features.InterventionDigitalArchive
                 if (fileData == null)
                     return;
                 await ShowBusyMessage("");
-                if (await UploadNewInterventionFile(fileData.GetStream(), fileData.FileName, CurrentSelectedIntervention.LocalId))
+                bool uploaded;
+                using (var fileStream = fileData.GetStream())
+                    uploaded = await UploadNewInterventionFile(fileStream, fileData.FileName, CurrentSelectedIntervention.LocalId);
+                if (uploaded)
                 {
                     // Not awaited, so the success toast can show before the refreshed list
                     // arrives.
@@ -137,7 +140,10 @@ namespace DraraRel.Features.InterventionDigitalArchive
                 var mediaFile = await Utils.TakePhoto(photoName);
                 // A cancelled capture that yields a null media file makes GetStream throw, which
                 // lands in the catch with no user message.
-                if (await UploadNewInterventionFile(mediaFile.GetStream(), photoName, CurrentSelectedIntervention.LocalId))
+                bool uploaded;
+                using (var photoStream = mediaFile.GetStream())
+                    uploaded = await UploadNewInterventionFile(photoStream, photoName, CurrentSelectedIntervention.LocalId);
+                if (uploaded)
                 {
                     GetAllInterventionFiles();
                     ShowToast("Success!");

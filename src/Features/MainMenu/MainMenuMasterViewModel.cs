@@ -171,8 +171,9 @@ namespace DraraRel.Features.MainMenu
                         return;
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    Console.WriteLine("#ERROR# - MainMenu item " + ex);
                 }
             }
             catch (Exception)
@@ -204,7 +205,7 @@ namespace DraraRel.Features.MainMenu
         /// </summary>
         public override async Task Load()
         {
-            base.Load();
+            await base.Load();
 
             var lastSyncTime = Variables.Instance.GetPreference(Variables.PreferenceEnum.LastSyncTime);
             var numberDaysTillSync = int.Parse(Variables.Instance.GetPreference(Variables.PreferenceEnum.NumberDaysTillSync));
@@ -225,11 +226,18 @@ namespace DraraRel.Features.MainMenu
                     ButtonText = "Sincronizar",
                     ButtonAction = async () =>
                     {
-                        await ClientManager.Instance.SyncAllData(
-                            ClientManager.SyncTypes.All);
-                        // Same order as SyncNowTapped: the popup closes only once every data type
-                        // has been synced.
-                        await DismissAllPopUps();
+                        // Same order and catch as SyncNowTapped: the popup closes only once every
+                        // data type has been synced, and a failure does not escape the async lambda.
+                        try
+                        {
+                            await ClientManager.Instance.SyncAllData(
+                                ClientManager.SyncTypes.All);
+                            await DismissAllPopUps();
+                        }
+                        catch (Exception ex)
+                        {
+                            Console.WriteLine("#ERROR# - MainMenu sync " + ex);
+                        }
                     }
                 };
 
