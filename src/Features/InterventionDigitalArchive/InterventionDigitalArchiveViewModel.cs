@@ -87,10 +87,7 @@ namespace DraraRel.Features.InterventionDigitalArchive
                 if (fileData == null)
                     return;
                 await ShowBusyMessage("");
-                bool uploaded;
-                using (var fileStream = fileData.GetStream())
-                    uploaded = await UploadNewInterventionFile(fileStream, fileData.FileName, CurrentSelectedIntervention.LocalId);
-                if (uploaded)
+                if (await UploadNewInterventionFile(fileData.GetStream(), fileData.FileName, CurrentSelectedIntervention.LocalId))
                 {
                     // Not awaited, so the success toast can show before the refreshed list
                     // arrives.
@@ -111,7 +108,7 @@ namespace DraraRel.Features.InterventionDigitalArchive
         /// <summary>
         /// Returns false instead of throwing, so callers branch on the result. After the file is
         /// posted, the intervention is fetched and posted back unchanged; a null fetch skips that
-        /// post but still counts as success.
+        /// post but still counts as success. The stream is disposed either way.
         /// </summary>
         public async Task<bool> UploadNewInterventionFile(Stream fileStream, string fileName, string interventionGUID)
         {
@@ -129,6 +126,7 @@ namespace DraraRel.Features.InterventionDigitalArchive
                 Console.WriteLine("#ERROR# - " + ex?.ToString());
                 return false;
             }
+            finally { fileStream?.Dispose(); }
         }
 
         internal async void TakePhoto()
@@ -140,10 +138,7 @@ namespace DraraRel.Features.InterventionDigitalArchive
                 var mediaFile = await Utils.TakePhoto(photoName);
                 // A cancelled capture that yields a null media file makes GetStream throw, which
                 // lands in the catch with no user message.
-                bool uploaded;
-                using (var photoStream = mediaFile.GetStream())
-                    uploaded = await UploadNewInterventionFile(photoStream, photoName, CurrentSelectedIntervention.LocalId);
-                if (uploaded)
+                if (await UploadNewInterventionFile(mediaFile.GetStream(), photoName, CurrentSelectedIntervention.LocalId))
                 {
                     GetAllInterventionFiles();
                     ShowToast("Success!");
