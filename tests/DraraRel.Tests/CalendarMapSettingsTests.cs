@@ -164,7 +164,7 @@ namespace DraraRel.Tests
                 RunUntil(() => login.IsCompleted);
                 Variables.Instance.SetPreference(Variables.PreferenceEnum.CurrentSelectedWarehouseId, "1");
                 MobileServiceClient.Instance.GetSyncTable<WarehouseBE>().InitialInsert(new[] { new WarehouseBE { Id = 1, Description = "Armazém Central" }, new WarehouseBE { Id = 2, Description = "Carrinha 1" } });
-                var page = Show(new FenbeRoPage(new FenbeRoViewModel()));
+                var page = Show(new ConfigurationPage(new ConfigurationViewModel()));
                 Assert.Equal("Armazém Central", Find<Label>(page, l => l.TextColor == Color.Gray).Text);
 
                 Tap(Find<Image>(page, i => i.GestureRecognizers.OfType<TapGestureRecognizer>().Any(g => (string)g.CommandParameter == "Warehouse")));
@@ -181,7 +181,7 @@ namespace DraraRel.Tests
         [Fact]
         public void ChosenDaysToSyncAreTheReminderDays()
         {
-            var page = Show(new FenbeRoPage(new FenbeRoViewModel()));
+            var page = Show(new ConfigurationPage(new ConfigurationViewModel()));
             var reminder = Find<Label>(page, l => l.Text != null && l.Text.EndsWith("dia(s)"));
             Assert.Equal("3 dia(s)", reminder.Text);
 
@@ -196,7 +196,7 @@ namespace DraraRel.Tests
         [Fact]
         public void PinSwitchTurnsPinLoginOffAndOn()
         {
-            var page = Show(new FenbeRoPage(new FenbeRoViewModel()));
+            var page = Show(new ConfigurationPage(new ConfigurationViewModel()));
             var pinSwitch = Find<Switch>(page);
             Assert.False(pinSwitch.IsToggled);
 
@@ -226,7 +226,7 @@ namespace DraraRel.Tests
         [Fact]
         public void StockLimitSwitchChangesTheQuantityLimit()
         {
-            var limitSwitch = All(Show(new FenbeRoPage(new FenbeRoViewModel()))).OfType<Switch>().Last();
+            var limitSwitch = All(Show(new ConfigurationPage(new ConfigurationViewModel()))).OfType<Switch>().Last();
             Assert.True(limitSwitch.IsToggled);
 
             limitSwitch.IsToggled = false;
@@ -238,7 +238,7 @@ namespace DraraRel.Tests
         {
             Seed(Job("avaria", Month));
             Variables.Instance.SetPreference(Variables.PreferenceEnum.LastSessionSelectedUserId, "1");
-            var page = Show(new FenbeRoPage(new FenbeRoViewModel()));
+            var page = Show(new ConfigurationPage(new ConfigurationViewModel()));
             var clear = Find<Button>(page);
 
             ((IButtonController)clear).SendClicked();

@@ -139,9 +139,9 @@ namespace DraraRel.Features.MainMenu
 
                     if (item.MenuItemTypeDef == MenuItemType.Configurations)
                     {
-                        var cnfsViewModel = new FenbeRoViewModel();
+                        var cnfsViewModel = new ConfigurationViewModel();
 
-                        NavigateToNewPage(new FenbeRoPage(cnfsViewModel));
+                        NavigateToNewPage(new ConfigurationPage(cnfsViewModel));
                     }
 
                     if (item.MenuItemTypeDef == MenuItemType.Logout)

@@ -13,7 +13,7 @@ using Xamarin.Forms;
 
 namespace DraraRel.Features.Configuration
 {
-    public class FenbeRoViewModel : CoreViewModel
+    public class ConfigurationViewModel : CoreViewModel
     {
         /// <summary>
         /// The day counts offered for the sync reminder.

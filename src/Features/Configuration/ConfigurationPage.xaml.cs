@@ -6,12 +6,12 @@ using Xamarin.Forms;
 
 namespace DraraRel.Features.Configuration
 {
-    public partial class FenbeRoPage : CorePage
+    public partial class ConfigurationPage : CorePage
     {
         /// <summary>
         /// Portrait only, with no back navigation, menu or toolbar buttons.
         /// </summary>
-        public FenbeRoPage(FenbeRoViewModel _model) : base(_model, AppResources.Configurations, hideToolBarButton: true, lockOrientation: true, orientationToLock: DeviceOrientations.Portrait, toolbarButtons: Array.Empty<ToolBarButtons>())
+        public ConfigurationPage(ConfigurationViewModel _model) : base(_model, AppResources.Configurations, hideToolBarButton: true, lockOrientation: true, orientationToLock: DeviceOrientations.Portrait, toolbarButtons: Array.Empty<ToolBarButtons>())
         {
             NavigationPage.SetHasBackButton(this, false);
             InitializeComponent();
@@ -22,16 +22,16 @@ namespace DraraRel.Features.Configuration
             // The cast holds because only a TapGestureRecognizer calls this, and its
             // CommandParameter ("Warehouse") names the list to open.
             var param = ((TappedEventArgs)e).Parameter.ToString();
-            ((FenbeRoViewModel)Model).GoToSearchListPopup(param);
+            ((ConfigurationViewModel)Model).GoToSearchListPopup(param);
         }
 
         private void ResetDB(object sender, EventArgs e)
         {
-            ((FenbeRoViewModel)Model).ResetDB();
+            ((ConfigurationViewModel)Model).ResetDB();
         }
         private void GoToSelectDaysToSync(object sender, EventArgs e)
         {
-            ((FenbeRoViewModel)Model).GoToSelectDaysToSync();
+            ((ConfigurationViewModel)Model).GoToSelectDaysToSync();
         }
     }
 }
