@@ -11,7 +11,7 @@ namespace DraraRel.Features.Costumer
     public partial class EditCostumerPage : CorePage
     {
 
-        private async void PaintPinOnMapControl3(Pin pin)
+        private async void PaintSelectedPinOnMapControl(Pin pin)
         {
             try
             {
@@ -29,7 +29,7 @@ namespace DraraRel.Features.Costumer
                         pin.Position,
                         Xamarin.Forms.GoogleMaps.Distance.FromMiles(1.5)));
             }
-            catch (Exception ex) { Console.WriteLine("#ERROR# - PaintPinOnMapControl3" + ex?.ToString()); }
+            catch (Exception ex) { Console.WriteLine("#ERROR# - PaintSelectedPinOnMapControl" + ex?.ToString()); }
         }
     }
 }
