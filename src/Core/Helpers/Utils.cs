@@ -126,7 +126,7 @@ namespace DraraRel.Core.Helpers
             }
             catch (Exception ex)
             {
-                System.Console.WriteLine("#ERROR# - NavigateToClientLocation218" + ex.ToString());
+                System.Console.WriteLine("#ERROR# - OpenGoogleMapsOnLocation" + ex.ToString());
             }
         }
 

@@ -57,7 +57,7 @@ namespace DraraRel.Features.Calendar
             }
             catch (Exception ex)
             {
-                Console.WriteLine("#ERROR# - MoreInfoTapped2222" + ex);
+                Console.WriteLine("#ERROR# - MoreInfoTapped" + ex);
             }
         }
 

@@ -27,7 +27,7 @@ namespace DraraRel.Features.Signature
             catch (Exception ex)
             {
                 // Any failure, including while popping, is only logged and no event is raised.
-                Console.WriteLine($"#ERROR# - FinishedSignature " + ex);
+                Console.WriteLine("#ERROR# - FinishedSignature " + ex);
             }
         }
     }
