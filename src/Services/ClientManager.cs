@@ -25,7 +25,7 @@ namespace DraraRel.Services
         /// This lazy singleton has no locking, so two threads could each create an instance on
         /// first use.
         /// </summary>
-        public static ClientManager Instance { get { ClientManager instance = _instance ?? (_instance = new ClientManager()); return instance; } }
+        public static ClientManager Instance { get { return _instance ?? (_instance = new ClientManager()); } }
         #endregion
 
         #region Private Data
@@ -91,8 +91,7 @@ namespace DraraRel.Services
             {
                 // A new client is built on every access. It picks up the _baseUrl and _token
                 // current at that moment.
-                var api = new TalteTorAPI(_baseUrl, GetHttpClientForTalteTorAPI(secondsTimeout: 120));
-                return api;
+                return new TalteTorAPI(_baseUrl, GetHttpClientForTalteTorAPI(secondsTimeout: 120));
             }
         }
         #endregion
@@ -554,7 +553,7 @@ namespace DraraRel.Services
                     {
 
                         //Local has data NOT sync
-                        var allLocalInterventionsFiles = await (LocalAPI).XdwebapiInterventionFileGetAsync(default(Guid));
+                        var allLocalInterventionsFiles = await LocalAPI.XdwebapiInterventionFileGetAsync(default(Guid));
                         var allLocalInterventionsFilesNotSynced = allLocalInterventionsFiles.Where(x => x.IsSynced == false);
 
                         foreach (var itemNotSynced in allLocalDataNotSynced)
@@ -608,11 +607,10 @@ namespace DraraRel.Services
                     ObservableCollection<Intervention> allRemoteData = new ObservableCollection<Intervention>();
                     // With a selected user, only that user's interventions are requested.
                     // Otherwise every intervention is fetched.
-                    var ssusrId = Variables.Instance.GetPreference(Variables.PreferenceEnum.LastSessionSelectedUserId);
-                    if (!string.IsNullOrEmpty(ssusrId))
+                    var selectedUserId = Variables.Instance.GetPreference(Variables.PreferenceEnum.LastSessionSelectedUserId);
+                    if (!string.IsNullOrEmpty(selectedUserId))
                     {
-                        var iii = int.Parse(ssusrId);
-                        allRemoteData = await OnlineAPI.XdwebapiInterventionFilterAsync(iii);
+                        allRemoteData = await OnlineAPI.XdwebapiInterventionFilterAsync(int.Parse(selectedUserId));
                     }
                     else
                     {
@@ -863,8 +861,7 @@ namespace DraraRel.Services
             {
                 // Entries are tried in order, and the first one that returns a token is kept as
                 // the current server.
-                var ips = iplist.Split(';');
-                foreach (var ip in ips)
+                foreach (var ip in iplist.Split(';'))
                 {
                     try
                     {
@@ -884,9 +881,8 @@ namespace DraraRel.Services
                             return ip;
                         }
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
-                        var y = ex;
                         await CoreNavigationLogic.Instance.ShowToast(ip + " (Sem ligação)");
                     }
                 }

@@ -83,8 +83,7 @@ namespace DraraRel.Services
                 mobileServ.InsertOrUpdate(novo);
                 // The record is read back after saving by LocalId and that copy is returned; if
                 // several share the LocalId, the first is returned, and none gives null.
-                var r = mobileServ.ToList().Where(x => x.LocalId == novo.LocalId).FirstOrDefault();
-                return r;
+                return mobileServ.ToList().Where(x => x.LocalId == novo.LocalId).FirstOrDefault();
             }
             catch (Exception e)
             {
@@ -107,8 +106,7 @@ namespace DraraRel.Services
             {
                 var mobileServ = client.GetSyncTable<Entity>();
                 mobileServ.InsertOrUpdate(value);
-                var r = mobileServ.ToList().Where(x => x.LocalId == value.LocalId).FirstOrDefault();
-                return r;
+                return mobileServ.ToList().Where(x => x.LocalId == value.LocalId).FirstOrDefault();
             }
             catch (Exception e)
             {
@@ -150,8 +148,7 @@ namespace DraraRel.Services
             {
                 var mobileServ = client.GetSyncTable<Intervention>();
                 mobileServ.InsertOrUpdate(novo);
-                var r = mobileServ.ToList().Where(x => x.LocalId == novo.LocalId).FirstOrDefault();
-                return r;
+                return mobileServ.ToList().Where(x => x.LocalId == novo.LocalId).FirstOrDefault();
             }
             catch (Exception e)
             {
@@ -272,8 +269,7 @@ namespace DraraRel.Services
                 // FirstOrDefault gives null when no file matches both Guids, and reading
                 // ContentStringRepresentation from it throws; the catch then logs it and the
                 // method returns null.
-                var r = (new ObservableCollection<DigitalArchive>(client.GetSyncTable<DigitalArchive>().ToList()).Where(x => x.InterventionLocalId == interventionGuid.ToString() && x.Guid == fileGuid)).FirstOrDefault().ContentStringRepresentation;
-                return r;
+                return (new ObservableCollection<DigitalArchive>(client.GetSyncTable<DigitalArchive>().ToList()).Where(x => x.InterventionLocalId == interventionGuid.ToString() && x.Guid == fileGuid)).FirstOrDefault().ContentStringRepresentation;
             }
             catch (Exception e)
             {
@@ -295,10 +291,9 @@ namespace DraraRel.Services
                 // An empty Guid (default) means no intervention filter, so every stored file is
                 // returned; otherwise files are matched by comparing InterventionLocalId with the
                 // Guid's string form.
-                ObservableCollection<DigitalArchive> localCollection = interventionGuid != default(Guid)
+                return interventionGuid != default(Guid)
                 ? new ObservableCollection<DigitalArchive>(localdb.ToList().Where(x => x.InterventionLocalId == interventionGuid.ToString()))
                 : new ObservableCollection<DigitalArchive>(localdb.ToList());
-                return localCollection;
             }
             catch (Exception e)
             {
@@ -332,8 +327,7 @@ namespace DraraRel.Services
             {
                 var mobileServ = client.GetSyncTable<UserBE>();
                 mobileServ.InsertOrUpdate(novo);
-                var r = mobileServ.ToList().Where(x => x.LocalId == novo.LocalId).FirstOrDefault();
-                return r;
+                return mobileServ.ToList().Where(x => x.LocalId == novo.LocalId).FirstOrDefault();
             }
             catch (Exception e)
             {
@@ -419,10 +413,7 @@ namespace DraraRel.Services
 
             try
             {
-                var databaseTable = client.GetSyncTable<SimpleItemStock>();
-                var locals = databaseTable.ToList();
-                var localCollection = new ObservableCollection<SimpleItemStock>(locals);
-                return localCollection;
+                return new ObservableCollection<SimpleItemStock>(client.GetSyncTable<SimpleItemStock>().ToList());
             }
             catch (Exception e)
             {
@@ -442,7 +433,7 @@ namespace DraraRel.Services
 
             try
             {
-                return new ObservableCollection<WarehouseBE>(client.GetSyncTable<WarehouseBE>().ToList()); ;
+                return new ObservableCollection<WarehouseBE>(client.GetSyncTable<WarehouseBE>().ToList());
             }
             catch (Exception e)
             {

@@ -60,8 +60,7 @@ namespace DraraRel.Features.InterventionTimer
         public InterventionTimerViewModel(Models.Intervention interv)
         {
             this.CurrentSelectedIntervention = interv;
-            var x = CalculateDateTimeToDisplayTotal();
-            if (x)
+            if (CalculateDateTimeToDisplayTotal())
             {
                 StartTimer();
             }

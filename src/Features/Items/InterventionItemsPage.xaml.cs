@@ -26,7 +26,7 @@ namespace DraraRel.Features.Items
 			// The tapped item's current quantity seeds the selector, and the item itself is passed
 			// so the chosen value applies to that entry.
 			var selectedItem = e.Item as ServiceOrderDetail;
-			((InterventionItemsViewModel)Model).OpenQuantitySelector((double)selectedItem.Quantity.Value, 9999, null, selectedItem);
+			((InterventionItemsViewModel)Model).OpenQuantitySelector(selectedItem.Quantity.Value, 9999, null, selectedItem);
 
 		}
 

@@ -166,7 +166,7 @@ namespace DraraRel.Features.Items
                             double _maxQuantity = double.Parse(ret.AvailableQuantity.Value.ToString());
                             // A stock of zero or less leaves the selector capped at 9999 instead
                             // of zero, so an item can still be opened for quantity entry.
-                            _maxQuantity = _maxQuantity > 0 ? _maxQuantity : 9999;
+                            _maxQuantity = _maxQuantity > 0 ? _maxQuantity : MaxItems;
                             OpenQuantitySelector(1, _maxQuantity, ret);
                         }
                     });

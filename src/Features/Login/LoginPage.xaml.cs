@@ -26,34 +26,34 @@ namespace DraraRel.Features.Login {
 		/// </summary>
 		void SelectedUserClicked (object sender, global::System.EventArgs e)
 		{
-			((global::DraraRel.Features.Login.LoginViewModel)(object)Model).SelectedUserClicked();
+			((global::DraraRel.Features.Login.LoginViewModel)Model).SelectedUserClicked();
 		}
 		
 		protected override void OnAppearing ()
 		{
 			// Runs on every appearance of the page, not only the first.
 			base.OnAppearing();
-			((global::DraraRel.Features.Login.LoginViewModel)(object)Model).PosLoggedInSuccessOperations();
+			((global::DraraRel.Features.Login.LoginViewModel)Model).PosLoggedInSuccessOperations();
 		}
 
 		void BottomCogOptions (object sender, global::System.EventArgs e)
 		{
-			((global::DraraRel.Features.Login.LoginViewModel)(object)Model).BottomCogOptions();
+			((global::DraraRel.Features.Login.LoginViewModel)Model).BottomCogOptions();
 		}
 		
 		void OpenUserSelectionPage (object sender, global::System.EventArgs e)
 		{
-			((global::DraraRel.Features.Login.LoginViewModel)(object)Model).OpenUserSelectionPage();
+			((global::DraraRel.Features.Login.LoginViewModel)Model).OpenUserSelectionPage();
 		}
 		
 		void OpenPinpadPinPage (object sender, global::System.EventArgs e)
 		{
-			((global::DraraRel.Features.Login.LoginViewModel)(object)Model).OpenPinpadPinPage();
+			((global::DraraRel.Features.Login.LoginViewModel)Model).OpenPinpadPinPage();
 		}
 		
 		void SaveUserPasswordTapped (object sender, global::System.EventArgs e)
 		{
-			((global::DraraRel.Features.Login.LoginViewModel)(object)Model).SaveUserPasswordButtonTapped();
+			((global::DraraRel.Features.Login.LoginViewModel)Model).SaveUserPasswordButtonTapped();
 		}
 	}
 }
