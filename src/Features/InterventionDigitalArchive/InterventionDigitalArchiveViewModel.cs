@@ -116,9 +116,9 @@ namespace DraraRel.Features.InterventionDigitalArchive
             {
                 var fileParam = new FileParameter(fileStream, fileName);
                 await ClientManager.Instance.CurrentAPI.XdwebapiInterventionFilePostAsync(interventionGUID, fileParam);
-                var obj = await ClientManager.Instance.CurrentAPI.XdwebapiInterventionGetAsync(interventionGUID);
-                if (obj != null)
-                    await ClientManager.Instance.CurrentAPI.XdwebapiInterventionPostAsync(obj);
+                var intervention = await ClientManager.Instance.CurrentAPI.XdwebapiInterventionGetAsync(interventionGUID);
+                if (intervention != null)
+                    await ClientManager.Instance.CurrentAPI.XdwebapiInterventionPostAsync(intervention);
                 return true;
             }
             catch (Exception ex)
@@ -151,7 +151,7 @@ namespace DraraRel.Features.InterventionDigitalArchive
             }
             catch (Exception ex)
             {
-                Console.WriteLine("#ERROR# - TakePhoto22" + ex?.ToString());
+                Console.WriteLine("#ERROR# - TakePhoto" + ex?.ToString());
             }
         }
 
@@ -194,7 +194,7 @@ namespace DraraRel.Features.InterventionDigitalArchive
             finally { await DismissAllPopUps(); }
         }
 
-        internal async void GoToOpenInterventionFile(DigitalArchive obj)
+        internal async void GoToOpenInterventionFile(DigitalArchive file)
         {
             try
             {
@@ -204,13 +204,13 @@ namespace DraraRel.Features.InterventionDigitalArchive
                 {
                     await ShowBusyMessage("");
                     //Get File as stream
-                    var stream = await ClientManager.Instance.CurrentAPI.XdwebapiInterventionFileGetAsync(new Guid(CurrentSelectedIntervention.LocalId), obj.Guid.Value);
+                    var stream = await ClientManager.Instance.CurrentAPI.XdwebapiInterventionFileGetAsync(new Guid(CurrentSelectedIntervention.LocalId), file.Guid.Value);
                     // The file endpoint returns the content as a Base64 string; invalid Base64
                     // throws a FormatException into the catch.
                     byte[] bytes = Convert.FromBase64String(stream);
                     // Extension is appended directly, so it is expected to include its leading
                     // dot.
-                    string fileName = obj.Name + obj.Extension;
+                    string fileName = file.Name + file.Extension;
 
                     //Save file on device
                     var savedFileExtPath = await DependencyService.Get<ISaveOpenFiles>().SaveFile(fileName, bytes);

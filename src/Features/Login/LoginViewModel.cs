@@ -76,7 +76,7 @@ namespace DraraRel.Features.Login
                 }
                 catch (Exception ex)
                 {
-                    System.Console.WriteLine($"{"#ERROR ON# - "}{GetType().Name}{"."}{System.Reflection.MethodBase.GetCurrentMethod()}{" - "}{ex}");
+                    System.Console.WriteLine($"#ERROR ON# - {GetType().Name}.{System.Reflection.MethodBase.GetCurrentMethod()} - {ex}");
                     return false;
                 }
             }
@@ -92,7 +92,7 @@ namespace DraraRel.Features.Login
                 }
                 catch (Exception ex)
                 {
-                    System.Console.WriteLine($"{"#ERROR ON# - "}{GetType().Name}{"."}{System.Reflection.MethodBase.GetCurrentMethod()}{" - "}{ex}");
+                    System.Console.WriteLine($"#ERROR ON# - {GetType().Name}.{System.Reflection.MethodBase.GetCurrentMethod()} - {ex}");
                 }
                 return false;
             }
@@ -382,7 +382,7 @@ namespace DraraRel.Features.Login
         {
             if(string.IsNullOrEmpty(Variables.Instance.GetPreference(Variables.PreferenceEnum.LogginWithPinFeatureActive))) // Ask to set up PIN only once...
             {
-                var button1 = new ButtonOption("Ok")
+                var yesButton = new ButtonOption("Ok")
                 { 
                     ButtonText = "Sim", 
                     ButtonAction = () => 
@@ -395,7 +395,7 @@ namespace DraraRel.Features.Login
                         }), true, false)));
                     }
                 };
-                var button2 = new ButtonOption("Ok")
+                var noButton = new ButtonOption("Ok")
                 { 
                     ButtonText = "Não", 
                     ButtonAction = () => 
@@ -404,7 +404,7 @@ namespace DraraRel.Features.Login
                         BuildMasterPageAndNavigate();
                     }
                 };
-                ShowPopUpQuestionMessage("Pretende ativar a funcionalidade de login com PIN?", true, Xamarin.Forms.StackOrientation.Horizontal, button1, button2);
+                ShowPopUpQuestionMessage("Pretende ativar a funcionalidade de login com PIN?", true, Xamarin.Forms.StackOrientation.Horizontal, yesButton, noButton);
                 return;
             }
             BuildMasterPageAndNavigate();
@@ -455,7 +455,7 @@ namespace DraraRel.Features.Login
                 }
                 catch (Exception ex)
                 {
-                    System.Console.WriteLine($"{"#ERROR ON# - "}{GetType().Name}{"."}{System.Reflection.MethodBase.GetCurrentMethod()}{" - "}{ex}");
+                    System.Console.WriteLine($"#ERROR ON# - {GetType().Name}.{System.Reflection.MethodBase.GetCurrentMethod()} - {ex}");
                 }
             });
             NavigateToNewPage(userselector);
@@ -469,7 +469,7 @@ namespace DraraRel.Features.Login
             }
             catch (Exception ex)
             {
-                System.Console.WriteLine($"{"#ERROR ON# - "}{GetType().Name}{"."}{System.Reflection.MethodBase.GetCurrentMethod()}{" - "}{ex}");
+                System.Console.WriteLine($"#ERROR ON# - {GetType().Name}.{System.Reflection.MethodBase.GetCurrentMethod()} - {ex}");
             }
         }
 
@@ -497,7 +497,7 @@ namespace DraraRel.Features.Login
             if(SelectedUser != null && (!string.IsNullOrEmpty(SelectedUser.Name)) && SelectedUser.Id.HasValue && SelectedUser.Id.Value > 0) // Select a Username
             {
                 Session.Instance.SelectedUserToFilter = SelectedUser;
-                CoreNavigationLogic.Instance.NavigateToNewPage(new AuthPinPage(new AuthPinViewModel("Insira Pin!", new Action<string>((ccc) =>
+                CoreNavigationLogic.Instance.NavigateToNewPage(new AuthPinPage(new AuthPinViewModel("Insira Pin!", new Action<string>((pin) =>
                 {
                     BuildMasterPageAndNavigate();
                 }))));
