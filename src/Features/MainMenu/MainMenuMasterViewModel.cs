@@ -183,7 +183,8 @@ namespace DraraRel.Features.MainMenu
 
         /// <summary>
         /// The popups are dismissed only after the full sync completes. If the sync throws, the
-        /// catch skips the dismissal and the popups stay open.
+        /// catch logs it and skips the dismissal, and the popups stay open. The menu's sync prompt
+        /// runs this too.
         /// </summary>
         internal async void SyncNowTapped()
         {
@@ -193,9 +194,9 @@ namespace DraraRel.Features.MainMenu
                                               ClientManager.SyncTypes.All);
                 await DismissAllPopUps();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                Console.WriteLine("#ERROR# - MainMenu sync " + ex);
             }
         }
 
@@ -224,21 +225,7 @@ namespace DraraRel.Features.MainMenu
                 ButtonOption okUpdate = new ButtonOption("Ok")
                 {
                     ButtonText = "Sincronizar",
-                    ButtonAction = async () =>
-                    {
-                        // Same order and catch as SyncNowTapped: the popup closes only once every
-                        // data type has been synced, and a failure does not escape the async lambda.
-                        try
-                        {
-                            await ClientManager.Instance.SyncAllData(
-                                ClientManager.SyncTypes.All);
-                            await DismissAllPopUps();
-                        }
-                        catch (Exception ex)
-                        {
-                            Console.WriteLine("#ERROR# - MainMenu sync " + ex);
-                        }
-                    }
+                    ButtonAction = SyncNowTapped
                 };
 
                 ButtonOption cancel = new ButtonOption("Ok")
